@@ -31,7 +31,7 @@ public class Scene
 		pickUp.renderer = item.AddComponent<SpriteRenderer> ();
 		(pickUp.ItemSpawn = item.AddComponent<PickUpItemsSpawn> ()).spawnedItem = item;
 		pickUp.isMoved = pickUp.isRotate = true;
-		pickUp.speedMove = pickUp.maxHeight = 1;
+		pickUp.minHeight = -(pickUp.speedMove = pickUp.maxHeight = 1);
 		pickUp.speedRotate = 90;
 		(border = Add ()).AddComponent<PlayerRespawner> ();
 		border.transform.forward = new Vector3 (0, 0, -1);

@@ -14,7 +14,7 @@ public class PickUpItem : MonoBehaviour
 
 	public bool isMoved;
 	public float speedMove;
-	Vector3 direction;
+	Vector3 direction = Vector3.up;
 
 	public float minHeight;
 	public float maxHeight;

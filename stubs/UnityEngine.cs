@@ -68,7 +68,7 @@ public struct Vector3
 	public Vector3 normalized => this * (1 / MathF.Sqrt (x * x + y * y + z * z));
 	public static Vector3 operator + (Vector3 a, Vector3 b) => new (a.x + b.x, a.y + b.y, a.z + b.z);
 	public static Vector3 operator * (Vector3 a, float d) => new (a.x * d, a.y * d, a.z * d);
-	public override string ToString () => $"({x:G3}, {y:G3}, {z:G3})";
+	public override string ToString () => $"({x}, {y}, {z})";
 }
 
 public static class Random
