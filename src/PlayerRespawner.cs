@@ -20,9 +20,9 @@ public class PlayerRespawner : MonoBehaviour
 				// Kinematic while moved and reset, then released below; the push follows this
 				// trigger's forward axis.
 				GS.carController.GetComponent<Rigidbody> ().isKinematic = true;
-				GS.carDummy.transform.position += transform.forward.normalized * (respDistanceFromBorder);
+				GS.carDummy.transform.position += transform.forward.normalized * respDistanceFromBorder;
 		} else {
-				GS.car.transform.position += transform.forward.normalized * (respDistanceFromBorder);
+				GS.car.transform.position += transform.forward.normalized * respDistanceFromBorder;
 		}
 			GS.carController.ResetVehicle ();
 			GS.carController.GetComponent<Rigidbody> ().isKinematic = false;
